@@ -1,0 +1,32 @@
+using UnityEngine;
+
+public class VictimBall : MonoBehaviour
+{
+    // Start is called before the first frame update
+    void Start()
+    {
+        
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        Vector3 vector = new Vector3();
+        vector.x = 0;
+        vector.y = System.Convert.ToSingle(0.5);
+        vector.z = 0; 
+        // Adds a frame-rate dependent upward acceleration of 0.5, partly offsetting gravity so the
+        // ball drifts.
+        GetComponent<Rigidbody>().AddForce(vector, ForceMode.Acceleration);
+    }
+
+    private void OnCollisionEnter(Collision collision)
+    {
+        if (collision.gameObject.tag == "Player")
+        {
+            // Touching the player restarts the current level by reloading its scene.
+            UnityEngine.SceneManagement.SceneManager.LoadScene(UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
+        }
+    }
+
+}
