@@ -20,7 +20,7 @@ public static class Example
             Input.axes["Horizontal"] = float.TryParse(line, out float axis) ? axis : 0;
             Input.keysDown.Clear();
             if (line == "jump") Input.keysDown.Add(KeyCode.Space);
-            objects.ForEach(o => o.SendMessage("Update"));
+            objects.ForEach(o => { o.SendMessage("FixedUpdate"); o.SendMessage("Update"); });
             string[] words = line.Split(' ', 3);
             if (words[0] == "hit")
                 objects.Find(o => Script(o) == words[1])
@@ -42,7 +42,7 @@ public static class Example
         SceneManager.activeScene = SceneManager.pendingScene;
         SceneManager.pendingScene = null;
         Console.WriteLine($"Scene {SceneManager.activeScene.name} loaded");
-        objects = new List<GameObject> { Body<BallBehaviour>("Player"), Body<Candy>("Candy"), Body<LevelCompletiionMsg>(null), Body<VictimBall>(null), new GameObject() };
+        objects = new() { Body<BallBehaviour>("Player"), Body<Candy>("Candy"), Body<LevelCompletiionMsg>(null), Body<VictimBall>(null), new GameObject() };
         objects[1].AddComponent<AudioSource>();
         objects[4].AddComponent<PillarUpDown>();
         objects.ForEach(o => o.SendMessage("Start"));

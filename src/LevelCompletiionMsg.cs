@@ -7,18 +7,18 @@ public class LevelCompletiionMsg : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        
+        CurScene = UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex;
+        NextScene = CurScene + 1;
     }
 
-    // Update is called once per frame
-    void Update()
+    // Called once per physics step
+    void FixedUpdate()
     {
         Vector3 vector = new Vector3();
         vector.x = System.Convert.ToSingle(1);
         vector.y = 0;
         vector.z = 0;
-        // Acceleration mode adds 1 unit per second squared along x regardless of mass, but it is
-        // applied per rendered frame, so the push varies with frame rate.
+        // Acceleration mode adds 1 unit per second squared along x regardless of mass.
         GetComponent<Rigidbody>().AddForce(vector, ForceMode.Acceleration);   
     }
 
@@ -26,7 +26,6 @@ public class LevelCompletiionMsg : MonoBehaviour
     {
         if (collision.gameObject.tag == "Candy")
         {
-            // Always loads build index 1, whatever the current scene is.
             UnityEngine.SceneManagement.SceneManager.LoadScene(NextScene);
         }
     }

@@ -8,15 +8,14 @@ public class VictimBall : MonoBehaviour
         
     }
 
-    // Update is called once per frame
-    void Update()
+    // Called once per physics step
+    void FixedUpdate()
     {
         Vector3 vector = new Vector3();
         vector.x = 0;
         vector.y = System.Convert.ToSingle(0.5);
         vector.z = 0; 
-        // Adds a frame-rate dependent upward acceleration of 0.5, partly offsetting gravity so the
-        // ball drifts.
+        // Adds an upward acceleration of 0.5, partly offsetting gravity so the ball drifts.
         GetComponent<Rigidbody>().AddForce(vector, ForceMode.Acceleration);
     }
 

@@ -21,11 +21,7 @@ namespace UnityEngine
         public string tag;
         readonly List<Component> components = new();
 
-        public T AddComponent<T>() where T : Component, new()
-        {
-            components.Add(new T { gameObject = this });
-            return (T)components[^1];
-        }
+        public void AddComponent<T>() where T : Component, new() => components.Add(new T { gameObject = this });
 
         public T GetComponent<T>() where T : Component => components.OfType<T>().FirstOrDefault();
 
@@ -67,7 +63,6 @@ namespace UnityEngine
 
     public class Collision { public GameObject gameObject; }
 
-    // The host sets each frame's axes and keys.
     public static class Input
     {
         public static readonly Dictionary<string, float> axes = new();
@@ -84,16 +79,16 @@ namespace UnityEngine
 
 namespace UnityEngine.SceneManagement
 {
-    public class Scene { public string name; }
+    public class Scene { public string name; public int buildIndex; }
 
     // LoadScene records the scene; the host loads it at the end of the frame.
     public static class SceneManager
     {
-        public static readonly Scene[] scenes = { new() { name = "Level 1" }, new() { name = "Level 2" } };
+        public static readonly Scene[] scenes = Enumerable.Range(0, 3).Select(i => new Scene { name = $"Level {i + 1}", buildIndex = i }).ToArray();
         public static Scene activeScene, pendingScene;
 
         public static Scene GetActiveScene() => activeScene;
-        public static void LoadScene(int sceneBuildIndex) => pendingScene = scenes[sceneBuildIndex];
+        public static void LoadScene(int sceneBuildIndex) => pendingScene = scenes.ElementAtOrDefault(sceneBuildIndex);
         public static void LoadScene(string sceneName) => pendingScene = Array.Find(scenes, scene => scene.name == sceneName);
     }
 }

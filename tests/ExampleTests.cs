@@ -40,6 +40,7 @@ public class ExampleTests
         string output = Run("", "hit LevelCompletiionMsg Candy");
         Assert.Contains("LevelCompletiionMsg: velocity (0.04, 0, 0)", output);
         Assert.EndsWith("Scene Level 2 loaded\n", output);
+        Assert.EndsWith("Scene Level 3 loaded\n", Run("hit LevelCompletiionMsg Candy", "hit LevelCompletiionMsg Candy"));
         Assert.EndsWith(Frame, Run("hit LevelCompletiionMsg Floor"));
     }
 
