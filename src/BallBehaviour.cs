@@ -22,7 +22,7 @@ public class BallBehaviour : MonoBehaviour
         // Horizontal speed is replaced every frame at twice the axis value (full right gives 2),
         // while vertical speed is kept so gravity and jumps still act; depth speed is forced to
         // zero.
-        GetComponent<Rigidbody>().velocity = new Vector3(System.Convert.ToSingle(Hinput*2), GetComponent<Rigidbody>().velocity.y, 0);
+        GetComponent<Rigidbody>().velocity = new Vector3(Hinput*2, GetComponent<Rigidbody>().velocity.y, 0);
 
         if(Input.GetKeyDown(KeyCode.Space))
         {

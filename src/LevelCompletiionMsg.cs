@@ -15,7 +15,7 @@ public class LevelCompletiionMsg : MonoBehaviour
     void FixedUpdate()
     {
         Vector3 vector = new Vector3();
-        vector.x = System.Convert.ToSingle(1);
+        vector.x = 1;
         vector.y = 0;
         vector.z = 0;
         // Acceleration mode adds 1 unit per second squared along x regardless of mass.

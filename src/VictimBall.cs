@@ -13,7 +13,7 @@ public class VictimBall : MonoBehaviour
     {
         Vector3 vector = new Vector3();
         vector.x = 0;
-        vector.y = System.Convert.ToSingle(0.5);
+        vector.y = 0.5f;
         vector.z = 0; 
         // Adds an upward acceleration of 0.5, partly offsetting gravity so the ball drifts.
         GetComponent<Rigidbody>().AddForce(vector, ForceMode.Acceleration);
